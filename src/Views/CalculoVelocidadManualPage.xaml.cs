@@ -17,8 +17,8 @@ namespace CalculaFarmaco.Views
             DependencyService.Get<Ad.IAdMobInterstitial>().Show();
 		}
         /// <summary>
-        /// Time can be given in hours or minutes. Any picker item other than the exact text "horas"
-        /// takes the minutes branch.
+        /// Time can be given in hours or minutes. Any picker item other than AppResources.Horas, the
+        /// text that the picker holds for hours, takes the minutes branch.
         /// </summary>
         private void BtnCalcula_Clicked(object sender, EventArgs e)
         {
@@ -31,7 +31,7 @@ namespace CalculaFarmaco.Views
                 // Time is parsed as an integer, so "1.5" is rejected.
                 int nHoras =  int.Parse(editHoras.Text);
 
-                if (seleccionado.Equals(("horas")))
+                if (seleccionado.Equals((AppResources.Horas)))
                 {
                     float totalVolumen = nVolumen * 20;
                     int totalHoras = nHoras * 60;

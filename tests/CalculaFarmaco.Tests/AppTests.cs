@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using CalculaFarmaco.Dispositivo;
 using CalculaFarmaco.Views;
@@ -12,6 +13,20 @@ namespace CalculaFarmaco.Tests
 {
     public class AppTests
     {
+        // Starts the app as the device does and taps side-menu row N.
+        static Page Abrir(int fila)
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            var raiz = (RootPage)PlataformaSimulada.Iniciar().MainPage;
+            ((MenuPage)raiz.Master).Menu.NotifyRowTapped(fila - 1, null);
+            return ((NavigationPage)raiz.Detail).CurrentPage;
+        }
+
+        static string[] Textos(Page pagina)
+        {
+            return Program.Elementos(pagina).OfType<Label>().Select(l => l.Text).ToArray();
+        }
+
         [Fact]
         public void Arranca_en_el_calculo_de_farmaco_y_el_menu_abre_cada_pagina()
         {
@@ -28,6 +43,43 @@ namespace CalculaFarmaco.Tests
                 menu.NotifyRowTapped(fila, null);
                 Assert.IsType(paginas[fila], ((NavigationPage)raiz.Detail).CurrentPage);
             }
+        }
+
+        // Each entry is NAME=VALUE: an Entry gets the text, a Picker selects the item.
+        [Theory]
+        [InlineData(4, "editVolumen=500;editHoras=4;spinnerTiempo=Horas", "125")]
+        [InlineData(4, "editVolumen=500;editHoras=30;spinnerTiempo=Minutos", "1000")]
+        public void Calcula_el_resultado(int fila, string entradas, string resultado)
+        {
+            var pagina = Abrir(fila);
+            foreach (var entrada in entradas.Split(';').Where(e => e != ""))
+            {
+                var partes = entrada.Split('=');
+                var vista = pagina.FindByName<View>(partes[0]);
+                if (vista is Picker picker)
+                    picker.SelectedIndex = picker.Items.IndexOf(partes[1]);
+                else
+                    ((Entry)vista).Text = partes[1];
+            }
+            ((IButtonController)pagina.FindByName<Button>("btnCalcula")).SendClicked();
+
+            Assert.Equal(resultado, pagina.FindByName<Entry>("editResultado").Text);
+        }
+
+        [Theory]
+        [InlineData(5, typeof(CalculoDosisAyudaPage), "Calcular dosis individual",
+            "Este ítem calcula la dosis individual a administrar según la concentración deseada",
+            "Luego, presione el botón \"Calcular\" para obtener el valor de la dosis a administrar",
+            "Luego, presione el botón \"Calcular\" para obtener el valor de la dosis final a utilizar")]
+        public void La_ayuda_abre_su_pagina(int fila, System.Type tipo, params string[] textos)
+        {
+            var pagina = Abrir(fila);
+            var ayuda = pagina.FindByName<Image>("ayuda");
+            ayuda.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(ayuda);
+
+            var abierta = ((NavigationPage)pagina.Parent).CurrentPage;
+            Assert.IsType(tipo, abierta);
+            Assert.Equal(textos, Textos(abierta).Take(textos.Length));
         }
     }
 }
