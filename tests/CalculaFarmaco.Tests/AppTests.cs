@@ -47,8 +47,20 @@ namespace CalculaFarmaco.Tests
 
         // Each entry is NAME=VALUE: an Entry gets the text, a Picker selects the item.
         [Theory]
+        [InlineData(1, "editDosis=500;editDosisDisponible=250;editCantidad=5", "10")]
+        [InlineData(2, "editVolumen=500;editHoras=4", "41.67")]
+        [InlineData(3, "cmbInput=1000", "42")]
         [InlineData(4, "editVolumen=500;editHoras=4;spinnerTiempo=Horas", "125")]
         [InlineData(4, "editVolumen=500;editHoras=30;spinnerTiempo=Minutos", "1000")]
+        [InlineData(5, "editDosis=250;editConcentracionMg=500;editConcentracionMl=5", "2.5")]
+        // Error paths that the calculators check.
+        [InlineData(1, "editDosis=;editDosisDisponible=250;editCantidad=5", "Error")]
+        [InlineData(1, "editDosis=500;editDosisDisponible=0;editCantidad=5", "Error")]
+        [InlineData(2, "editVolumen=abc;editHoras=4", "Error")]
+        [InlineData(3, "", "")]
+        [InlineData(4, "editVolumen=500;editHoras=1.5;spinnerTiempo=Horas", "Error")]
+        [InlineData(4, "editVolumen=500;editHoras=4", "Error")]
+        [InlineData(5, "editDosis=250;editConcentracionMg=;editConcentracionMl=5", "Error")]
         public void Calcula_el_resultado(int fila, string entradas, string resultado)
         {
             var pagina = Abrir(fila);
@@ -67,6 +79,10 @@ namespace CalculaFarmaco.Tests
         }
 
         [Theory]
+        [InlineData(1, typeof(CalculoFarmacoAyudaPage), "Cálculo de Fármaco")]
+        [InlineData(2, typeof(CalculoGotasAyudaPage), "Calcular Gotas x min")]
+        [InlineData(3, typeof(CalculoHidratacionAyudaPage), "Calcular velocidad de perfusion")]
+        [InlineData(4, typeof(CalculoHidratacionAyudaPage), "Calcular velocidad de perfusion")]
         [InlineData(5, typeof(CalculoDosisAyudaPage), "Calcular dosis individual",
             "Este ítem calcula la dosis individual a administrar según la concentración deseada",
             "Luego, presione el botón \"Calcular\" para obtener el valor de la dosis a administrar",
@@ -80,6 +96,16 @@ namespace CalculaFarmaco.Tests
             var abierta = ((NavigationPage)pagina.Parent).CurrentPage;
             Assert.IsType(tipo, abierta);
             Assert.Equal(textos, Textos(abierta).Take(textos.Length));
+        }
+
+        [Fact]
+        public void La_aclaratoria_muestra_sus_textos()
+        {
+            var textos = Textos(Abrir(6));
+
+            Assert.Equal("Descripción General y Contenidos", textos.First());
+            Assert.Equal("Términos y Condiciones", textos[textos.Length - 2]);
+            Assert.StartsWith("1) ES OBLIGATORIO leer previamente", textos.Last());
         }
     }
 }
