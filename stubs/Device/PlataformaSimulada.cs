@@ -24,7 +24,7 @@ namespace CalculaFarmaco.Dispositivo
             return new App();
         }
 
-        public bool IsInvokeRequired => false;
+        public bool IsInvokeRequired => throw new NotSupportedException();
 
         public string RuntimePlatform => Device.Android;
 
