@@ -39,23 +39,24 @@ namespace CalculaFarmaco.Dispositivo
         static void Ejecutar(RootPage raiz, ListView menu, string[] partes)
         {
             var navegacion = (NavigationPage)raiz.Detail;
+            var pagina = navegacion.CurrentPage;
             switch (partes[0])
             {
                 case "menu":
                     menu.NotifyRowTapped(int.Parse(partes[1]) - 1, null);
                     break;
                 case "type":
-                    Buscar<Entry>(navegacion, partes[1]).Text = partes.Length > 2 ? partes[2] : "";
+                    pagina.FindByName<Entry>(partes[1]).Text = partes.Length > 2 ? partes[2] : "";
                     break;
                 case "pick":
-                    var picker = Buscar<Picker>(navegacion, partes[1]);
+                    var picker = pagina.FindByName<Picker>(partes[1]);
                     var indice = picker.Items.IndexOf(partes[2]);
                     if (indice < 0)
                         throw new ArgumentException(partes[2]);
                     picker.SelectedIndex = indice;
                     break;
                 case "tap":
-                    var vista = Buscar<View>(navegacion, partes[1]);
+                    var vista = pagina.FindByName<View>(partes[1]);
                     if (vista is Button boton)
                         ((IButtonController)boton).SendClicked();
                     else
@@ -67,11 +68,6 @@ namespace CalculaFarmaco.Dispositivo
                 default:
                     throw new ArgumentException(partes[0]);
             }
-        }
-
-        static T Buscar<T>(NavigationPage navegacion, string nombre) where T : Element
-        {
-            return Elementos(navegacion.CurrentPage).OfType<T>().First(e => e.StyleId == nombre);
         }
 
         public static IEnumerable<Element> Elementos(Element elemento)
