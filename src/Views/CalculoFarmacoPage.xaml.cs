@@ -25,7 +25,7 @@ namespace CalculaFarmaco.Views
                 // Round-trips the float through its string form so decimal gets the float's
                 // displayed digits, not binary noise; e.g. 500/250*5 gives 10, shown "10".
                 // Infinity or NaN from a zero strength fails decimal.Parse.
-                decimal Redondeado = Math.Round(decimal.Parse("" + resuelto),2);
+                decimal Redondeado = Math.Round(decimal.Parse("" + resuelto, System.Globalization.NumberStyles.Float),2);
                 editResultado.Text = Redondeado.ToString();
             }
             catch

@@ -25,7 +25,7 @@ namespace CalculaFarmaco.Views.MasterDetailPage
             }
             catch (Exception)
             {
-                // ignored
+                throw;
             }
 		}
 
