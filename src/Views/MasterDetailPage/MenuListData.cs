@@ -28,35 +28,35 @@ namespace CalculaFarmaco.Views.MasterDetailPage
             Add(new MenuItemExtend
             {
                 Text = AppResources.CalculoFarmacoMenu,
-                Icon = (FileImageSource)"chart",
+                Icon = "chart",
                 TargetType = typeof(CalculoFarmacoPage)
             });
 
             Add(new MenuItemExtend
             {
                 Text = AppResources.CalculoGotasMenu,
-                Icon = (FileImageSource)"chart",
+                Icon = "chart",
                 TargetType = typeof(CalculoGotasPage)
             });
 
             Add(new MenuItemExtend
             {
                 Text = AppResources.VelocidadPerfusionMenu,
-                Icon = (FileImageSource)"chart",
+                Icon = "chart",
                 TargetType = typeof(CalculoHidratacionPage)
             });
 
             Add(new MenuItemExtend
             {
                 Text = AppResources.VelocidadPerfusionManualMenu,
-                Icon = (FileImageSource)"chart",
+                Icon = "chart",
                 TargetType = typeof(CalculoVelocidadManualPage)
             });
 
             Add(new MenuItemExtend
             {
                 Text = AppResources.CalculoDosisMenu,
-                Icon = (FileImageSource)"chart",
+                Icon = "chart",
                 TargetType = typeof(CalculoDosisPage)
             });
 
@@ -64,7 +64,7 @@ namespace CalculaFarmaco.Views.MasterDetailPage
             Add(new MenuItemExtend
             {
                 Text = AppResources.AcercaDeMenu,
-                Icon = (FileImageSource)"newspaper",
+                Icon = "newspaper",
                 TargetType = typeof(AcercaDe)
             });
         }
