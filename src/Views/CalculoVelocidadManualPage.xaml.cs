@@ -31,22 +31,22 @@ namespace CalculaFarmaco.Views
                 // Time is parsed as an integer, so "1.5" is rejected.
                 int nHoras =  int.Parse(editHoras.Text);
 
-                if (seleccionado.Equals((AppResources.Horas)))
+                if (seleccionado.Equals(AppResources.Horas))
                 {
                     float totalVolumen = nVolumen * 20;
-                    int totalHoras = nHoras * 60;
+                    int totalMinutos = nHoras * 60;
 
                     // ×20 and ×3 over minutes cancel to volume/hours: 500 ml over 4 h gives
                     // 10000/240×3 = 125 ml/h.
-                    float resultadoTotal = totalVolumen / totalHoras * 3 ;
+                    float resultadoTotal = totalVolumen / totalMinutos * 3 ;
 
                     editResultado.Text = Math.Round(resultadoTotal).ToString(); ;
                 }else{
                     float totalVolumen = nVolumen * 20;
-                    float totalHoras = nHoras;
+                    float totalMinutos = nHoras;
                     // This equals volume×60/minutes: 500 ml over 30 min gives 10000/30×3 = 1000
                     // ml/h.
-                    float resultadoTotal = totalVolumen / totalHoras * 3 ;
+                    float resultadoTotal = totalVolumen / totalMinutos * 3 ;
                     editResultado.Text = Math.Round(resultadoTotal).ToString(); ;
 
 
